@@ -474,6 +474,140 @@ namespace RollOfTheScout
             public ConfigEntry<float> InitPetrifyAmount { get; private set; }
 
             public ConfigEntry<int> RevivePetrifyFixed { get; private set; }
+
+            public void Initialize(ConfigFile config)
+            {
+                Enabled = BindL(config, "补给者", "启用职业", true,
+                    "是否启用补给者职业。");
+                MaxPlayers = BindL(config, "补给者", "最大人数", 1,
+                    "补给者最多分配给几名玩家。设为 0 表示不限制。");
+                MinPlayers = BindL(config, "补给者", "最小人数", 0,
+                    "补给者最少分配给几名玩家。人数不足时会优先补齐该职业。");
+                Weight = BindL(config, "补给者", "抽取权重", 10,
+                    "随机分配时补给者被抽中的权重。");
+
+                AirdropIntervalSeconds = BindL(config, "补给者", "空投-间隔", 300f,
+                    "空投：每隔多少秒给补给者空投一次物品（秒）。默认 300。");
+                AirdropCount = BindL(config, "补给者", "空投-数量", 1,
+                    "空投：每次空投的物品数量。默认 1。");
+                AirdropPool = BindL(config, "补给者", "空投-物品池", "",
+                    "空投：物品池（英文逗号分隔的预制体名，从名单中等概率随机抽取）。\n" +
+                    "留空则从所有不在「空投-黑名单」中的物品里抽取。");
+                AirdropBlacklist = BindL(config, "补给者", "空投-黑名单", "",
+                    "空投：黑名单（英文逗号分隔的预制体名），名单内的物品永远不会被空投。");
+
+                InitialBackpacks = BindL(config, "补给者", "开局-背包数", 1,
+                    "开局：发放给补给者的物品件数。每件按下方两个权重在「背包 / 喷气背包」之间随机抽取。");
+                BackpackWeight = BindL(config, "补给者", "开局-背包权重", 10,
+                    "开局：抽中「背包」的权重。默认 10。");
+                JetpackWeight = BindL(config, "补给者", "开局-喷气背包权重", 1,
+                    "开局：抽中「喷气背包」的权重。默认 1。");
+
+                InitCurseAmount = BindL(config, "补给者", "宿命-初始诅咒", 0.1f,
+                    "宿命：开局初始诅咒（0.10 = 10 点）。");
+                InitPetrifyAmount = BindL(config, "补给者", "宿命-初始石化", 0.1f,
+                    "宿命：开局初始石化（0.10 = 10 点）。");
+
+                // Like Leader's RevivePetrifyCap this is on the 0~100 display scale, but it is not
+                // a cap: petrification after revival is set to exactly this value.
+                RevivePetrifyFixed = BindL(config, "补给者", "复活-固定石化", 20,
+                    "补给者复活后，石化值固定设为该值（0~100）。默认 20。");
+            }
+        }
+
+        // ------------------------------------------------------------
+        // 其他职业（只有基础设置：启用 / 人数 / 权重）
+        // ------------------------------------------------------------
+        public abstract class RoleConfig
+        {
+            private readonly string section;
+
+            protected RoleConfig(string section)
+            {
+                this.section = section;
+            }
+
+            public ConfigEntry<bool> Enabled { get; private set; }
+            public ConfigEntry<int> MaxPlayers { get; private set; }
+            public ConfigEntry<int> MinPlayers { get; private set; }
+            public ConfigEntry<int> Weight { get; private set; }
+
+            public void Initialize(ConfigFile config)
+            {
+                Enabled = BindL(config, section, "启用职业", true,
+                    "是否启用" + section + "职业。");
+                MaxPlayers = BindL(config, section, "最大人数", 1,
+                    section + "最多分配给几名玩家。设为 0 表示不限制。");
+                MinPlayers = BindL(config, section, "最小人数", 0,
+                    section + "最少分配给几名玩家。人数不足时会优先补齐该职业。");
+                Weight = BindL(config, section, "抽取权重", 10,
+                    "随机分配时" + section + "被抽中的权重。");
+            }
+        }
+
+        public class DoctorConfig : RoleConfig { public DoctorConfig() : base("医生") { } }
+        public class AssassinConfig : RoleConfig { public AssassinConfig() : base("刺客") { } }
+        public class PandoraConfig : RoleConfig { public PandoraConfig() : base("潘多拉") { } }
+        public class NecromancerConfig : RoleConfig { public NecromancerConfig() : base("死灵法师") { } }
+        public class MConfig : RoleConfig { public MConfig() : base("M") { } }
+        public class SavageConfig : RoleConfig { public SavageConfig() : base("野蛮人") { } }
+        public class ScoutConfig : RoleConfig { public ScoutConfig() : base("童军") { } }
+        public class StandardBearerConfig : RoleConfig { public StandardBearerConfig() : base("旗手") { } }
+        public class DancerConfig : RoleConfig { public DancerConfig() : base("舞者") { } }
+        public class DaihaoConfig : RoleConfig { public DaihaoConfig() : base("代号") { } }
+        public class SaintConfig : RoleConfig { public SaintConfig() : base("圣人") { } }
+        public class MageConfig : RoleConfig { public MageConfig() : base("法师") { } }
+        public class ChallengerConfig : RoleConfig { public ChallengerConfig() : base("挑战者") { } }
+        public class MasterChefConfig : RoleConfig { public MasterChefConfig() : base("厨神") { } }
+        public class CookConfig : RoleConfig { public CookConfig() : base("厨师") { } }
+        public class PacifistConfig : RoleConfig { public PacifistConfig() : base("和平主义者") { } }
+        public class HamsterConfig : RoleConfig { public HamsterConfig() : base("仓鼠") { } }
+        public class FirefighterConfig : RoleConfig { public FirefighterConfig() : base("消防员") { } }
+        public class NarcissistConfig : RoleConfig { public NarcissistConfig() : base("自恋狂") { } }
+        public class LoneWolfConfig : RoleConfig { public LoneWolfConfig() : base("独狼") { } }
+        public class GunnerConfig : RoleConfig { public GunnerConfig() : base("枪手") { } }
+        public class BandConfig : RoleConfig { public BandConfig() : base("乐队") { } }
+        public class MilesSoulConfig : RoleConfig { public MilesSoulConfig() : base("迈尔斯之魂") { } }
+        public class QuConfig : RoleConfig { public QuConfig() : base("曲") { } }
+        public class AstronautConfig : RoleConfig { public AstronautConfig() : base("宇航员") { } }
+        public class LangwangConfig : RoleConfig { public LangwangConfig() : base("狼王") { } }
+
+        // ------------------------------------------------------------
+        // 程序员 (Programmer)
+        // ------------------------------------------------------------
+        public partial class ProgrammerConfig
+        {
+            public ConfigEntry<bool> Enabled { get; private set; }
+            public ConfigEntry<int> MaxPlayers { get; private set; }
+            public ConfigEntry<int> MinPlayers { get; private set; }
+            public ConfigEntry<int> Weight { get; private set; }
+
+            public ConfigEntry<float> BugIntervalSeconds { get; private set; }
+            public ConfigEntry<string> BugTickItem { get; private set; }
+            public ConfigEntry<int> BugTickWeight { get; private set; }
+            public ConfigEntry<string> BugScorpionItem { get; private set; }
+            public ConfigEntry<int> BugScorpionWeight { get; private set; }
+            public ConfigEntry<string> BugWormItem { get; private set; }
+            public ConfigEntry<int> BugWormWeight { get; private set; }
+            public ConfigEntry<float> BugTickPoison { get; private set; }
+            public ConfigEntry<float> BugScorpionPoison { get; private set; }
+
+            public ConfigEntry<bool> OverflowEnabled { get; private set; }
+            public ConfigEntry<float> OverflowLimit { get; private set; }
+
+            public ConfigEntry<bool> NightOwlEnabled { get; private set; }
+            public ConfigEntry<float> NightOwlIntervalSeconds { get; private set; }
+
+            public ConfigEntry<bool> CheatEnabled { get; private set; }
+            public ConfigEntry<float> CheatCleanIntervalSeconds { get; private set; }
+            public ConfigEntry<float> CheatSoloRadius { get; private set; }
+            public ConfigEntry<float> CheatCleanAmount { get; private set; }
+            public ConfigEntry<string> CheatCleanTypes { get; private set; }
+
+            public ConfigEntry<bool> CheatCopyEnabled { get; private set; }
+            public ConfigEntry<float> CheatCopyIntervalSeconds { get; private set; }
+            public ConfigEntry<float> CheatCopyDurationSeconds { get; private set; }
+            public ConfigEntry<bool> CheatCopyNotify { get; private set; }
         }
     }
 }
